@@ -218,7 +218,7 @@ internal partial class Module1
 
     internal static unsafe std.ri* ConstructDoubleValue(std.ri* x, double* _Arg)
     {
-        *(double*)x = *(double*)ForwardDoublePtrTwo(_Arg);
+        *(double*)x = *(double*)ForwardDouble(_Arg);
         return x;
     }
 
@@ -240,7 +240,7 @@ internal partial class Module1
 
     internal static unsafe std.ri* ConstructDoubleValueAlt(std.ri* x, double* _Arg)
     {
-        *(double*)x = *(double*)ForwardDoublePtr(_Arg);
+        *(double*)x = *(double*)ForwardDouble(_Arg);
         return x;
     }
 
@@ -1045,16 +1045,10 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ConstructDouble(std.GnInfo* _underscore, double* _Ptr, double* x)
     {
-        *(double*)@new(8uL, obv(_Ptr)) = *(double*)ForwardDoublePtrTwo(x);
+        *(double*)@new(8uL, obv(_Ptr)) = *(double*)ForwardDouble(x);
     }
 
     internal static unsafe ClrInterfaceCPP.CScanMeasurement* IdentityScanMeasurement(ClrInterfaceCPP.CScanMeasurement* _Arg)
-    {
-        ClrInterfaceCPP.CScanMeasurement* result = _Arg;
-        return result;
-    }
-
-    internal static unsafe ClrInterfaceCPP.CScanMeasurement* PassScanMeasurement(ClrInterfaceCPP.CScanMeasurement* _Arg)
     {
         ClrInterfaceCPP.CScanMeasurement* result = _Arg;
         return result;

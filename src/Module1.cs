@@ -839,7 +839,7 @@ internal partial class Module1
 	/// Placement form: allocates nothing and returns the given address, so the caller must supply
 	/// storage of at least the given size.
 	/// </summary>
-	internal unsafe static void* @new(ulong size, void* _Where, g.__clr_placement_new_t tag)
+	internal unsafe static void* @new(ulong size, void* _Where, g.__clr_placement_new_t tag = default)
 	{
 		void* result = _Where;
 		return result;
