@@ -28,7 +28,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ConstructHuPointer(std.hu** _Obj, std.hu** x)
     {
-        *(std.hu**)@new(8uL, HuPtrPtrToVoid(PassHuPtrAlt(_Obj))) = *IdentityHuPointer(x);
+        *(std.hu**)@new(8uL, HuPtrPtrToVoid(ForwardHuPointer(_Obj))) = *IdentityHuPointer(x);
     }
 
     internal static unsafe std.hu** ForwardHuPointer(std.hu** _Arg)
@@ -206,7 +206,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe std.rg* ConstructBoolValue(std.rg* x, bool* _Arg)
     {
-        *(bool*)x = *(bool*)nzt(_Arg);
+        *(bool*)x = *(bool*)ForwardBool(_Arg);
         return x;
     }
 
@@ -1045,7 +1045,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ConstructDouble(std.GnInfo* _underscore, double* _Ptr, double* x)
     {
-        *(double*)@new(8uL, obv(_Ptr)) = *(double*)ForwardDouble(x);
+        *(double*)@new(8uL, DoubleAddress(_Ptr)) = *(double*)ForwardDouble(x);
     }
 
     internal static unsafe ClrInterfaceCPP.CScanMeasurement* IdentityScanMeasurement(ClrInterfaceCPP.CScanMeasurement* _Arg)

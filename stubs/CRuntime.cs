@@ -26,14 +26,12 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static int wmemcmp(char* _S1, char* _S2, ulong _N)
 	{
-		for (ulong i = 0uL; i < _N; i++)
+		int result = 0;
+		for (ulong i = 0uL; result == 0 && i < _N; i++)
 		{
-			if (_S1[i] != _S2[i])
-			{
-				return (_S1[i] < _S2[i]) ? (-1) : 1;
-			}
+			result = _S1[i] - _S2[i];
 		}
-		return 0;
+		return result;
 	}
 
 	internal unsafe static void* @new(ulong _Size)

@@ -13,11 +13,12 @@ internal partial class Module1
 
 	private unsafe static Mutex FindMutex(void* hHandle)
 	{
+		Mutex result;
 		lock (mutexHandles)
 		{
-			mutexHandles.TryGetValue((long)hHandle, out Mutex result);
-			return result;
+			mutexHandles.TryGetValue((long)hHandle, out result);
 		}
+		return result;
 	}
 
 	/// <summary>
@@ -26,13 +27,14 @@ internal partial class Module1
 	internal unsafe static void* CreateMutexW(void* lpMutexAttributes, bool bInitialOwner, char* lpName)
 	{
 		Mutex mutex = ((lpName == null) ? new Mutex(bInitialOwner) : new Mutex(bInitialOwner, new string(lpName)));
+		void* result;
 		lock (mutexHandles)
 		{
 			lastMutexHandle += 4L;
 			mutexHandles[lastMutexHandle] = mutex;
-			void* result = (void*)lastMutexHandle;
-			return result;
+			result = (void*)lastMutexHandle;
 		}
+		return result;
 	}
 
 	/// <summary>
@@ -42,19 +44,20 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static uint WaitForSingleObject(void* hHandle, uint dwMilliseconds)
 	{
+		uint result = 4294967295u;
 		Mutex mutex = FindMutex(hHandle);
-		if (mutex == null)
-		{
-			return 4294967295u;
-		}
 		try
 		{
-			return mutex.WaitOne(unchecked((int)dwMilliseconds)) ? 0u : 258u;
+			if (mutex != null)
+			{
+				result = (mutex.WaitOne(unchecked((int)dwMilliseconds)) ? 0u : 258u);
+			}
 		}
 		catch (AbandonedMutexException)
 		{
-			return 128u;
+			result = 128u;
 		}
+		return result;
 	}
 
 	/// <summary>
@@ -62,20 +65,20 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static bool ReleaseMutex(void* hMutex)
 	{
+		bool result = false;
 		Mutex mutex = FindMutex(hMutex);
-		if (mutex == null)
-		{
-			return false;
-		}
 		try
 		{
-			mutex.ReleaseMutex();
-			return true;
+			if (mutex != null)
+			{
+				mutex.ReleaseMutex();
+				result = true;
+			}
 		}
 		catch (ApplicationException)
 		{
-			return false;
 		}
+		return result;
 	}
 
 	/// <summary>
@@ -84,15 +87,13 @@ internal partial class Module1
 	internal unsafe static bool CloseHandle(void* hObject)
 	{
 		Mutex mutex;
+		bool result;
 		lock (mutexHandles)
 		{
-			if (!mutexHandles.TryGetValue((long)hObject, out mutex))
-			{
-				return false;
-			}
+			result = mutexHandles.TryGetValue((long)hObject, out mutex);
 			mutexHandles.Remove((long)hObject);
 		}
-		mutex.Dispose();
-		return true;
+		mutex?.Dispose();
+		return result;
 	}
 }

@@ -75,27 +75,9 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static std.hu** PassHuPtrAlt(std.hu** value)
-	{
-		std.hu** result = value;
-		return result;
-	}
-
 	internal unsafe static std.OjBase* PassOjPtr(std.OjBase* value)
 	{
 		std.OjBase* result = value;
-		return result;
-	}
-
-	internal unsafe static bool* nzt(bool* value)
-	{
-		bool* result = value;
-		return result;
-	}
-
-	internal unsafe static void* obv(double* _It)
-	{
-		void* result = (void*)_It;
 		return result;
 	}
 
@@ -425,17 +407,11 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Frees the key's characters and leaves it empty.
+	/// Frees the key's characters and leaves it empty, as a buffer's teardown does.
 	/// </summary>
 	internal unsafe static void nfq(std.BlNode* self)
 	{
-		if (*(long*)self != 0L)
-		{
-			delete(*(void**)self, 0uL);
-		}
-		*(long*)self = 0L;
-		((long*)self)[1] = 0L;
-		((long*)self)[2] = 0L;
+		TidyBlock((long*)self);
 	}
 
 	/// <summary>
@@ -561,28 +537,27 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static std.FzBase* onr(std.FzBase* self, std.FzBase* _Right)
 	{
-		if (self == _Right)
+		if (self != _Right)
 		{
-			return self;
+			byte* head = *(byte**)self;
+			byte* rightRoot = *(byte**)(*(byte**)_Right + 8);
+			EraseTree(*(byte**)(head + 8));
+			byte* root = ((rightRoot[25] == 0) ? CopyTree(self, rightRoot, head) : head);
+			byte* smallest = root;
+			byte* largest = root;
+			while (root[25] == 0 && (*(byte**)smallest)[25] == 0)
+			{
+				smallest = *(byte**)smallest;
+			}
+			while (root[25] == 0 && (*(byte**)(largest + 16))[25] == 0)
+			{
+				largest = *(byte**)(largest + 16);
+			}
+			*(byte**)head = smallest;
+			*(byte**)(head + 8) = root;
+			*(byte**)(head + 16) = largest;
+			((long*)self)[1] = ((long*)_Right)[1];
 		}
-		byte* head = *(byte**)self;
-		byte* rightRoot = *(byte**)(*(byte**)_Right + 8);
-		EraseTree(*(byte**)(head + 8));
-		byte* root = ((rightRoot[25] == 0) ? CopyTree(self, rightRoot, head) : head);
-		byte* smallest = root;
-		byte* largest = root;
-		while (root[25] == 0 && (*(byte**)smallest)[25] == 0)
-		{
-			smallest = *(byte**)smallest;
-		}
-		while (root[25] == 0 && (*(byte**)(largest + 16))[25] == 0)
-		{
-			largest = *(byte**)(largest + 16);
-		}
-		*(byte**)head = smallest;
-		*(byte**)(head + 8) = root;
-		*(byte**)(head + 16) = largest;
-		((long*)self)[1] = ((long*)_Right)[1];
 		return self;
 	}
 
