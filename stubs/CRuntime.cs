@@ -1,5 +1,5 @@
-// Stand-in for the C runtime functions and the C++ global allocation operators that the first
-// commit calls. All native memory comes from Marshal.AllocHGlobal and goes back to
+// Stand-in for the C runtime functions and the C++ global allocation operators that the helpers
+// (Module1, in src/) call. All native memory comes from Marshal.AllocHGlobal and goes back to
 // Marshal.FreeHGlobal; the size arguments of the frees are the callers' and are not needed.
 using System;
 using System.Runtime.InteropServices;

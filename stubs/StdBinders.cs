@@ -1,8 +1,7 @@
 // Stand-in for the C++ standard library binders behind the event handlers: each event is bound
 // as { handler, tuple of its arguments }. A tuple stores its elements last-first, each at its
-// natural alignment, so the trailing flag sits at offset 0; the layouts are those of
-// shared/GAPS.md, section D. The handler's 8 bytes hold a function pointer, read from raw memory
-// and cast where it is called.
+// natural alignment, so the trailing flag sits at offset 0. The handler's 8 bytes hold a
+// function pointer, read from raw memory and cast where it is called.
 using System;
 
 internal partial class Module1

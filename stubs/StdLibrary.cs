@@ -1,7 +1,7 @@
-// Stand-in for the C++ standard library instantiations that the first commit calls (namespace
-// std): forwards and views, growable buffers, wide strings, ordered-map nodes and counted
-// holders, with the layouts that shared/GAPS.md fixes. Native memory comes from @new and goes
-// back through delete (stubs/CRuntime.cs).
+// Stand-in for the C++ standard library instantiations that the helpers (Module1, in src/)
+// call (namespace std): forwards and views, growable buffers, wide strings, ordered-map nodes
+// and counted holders. Native memory comes from @new and goes back through delete
+// (stubs/CRuntime.cs).
 using System;
 using System.Runtime.InteropServices;
 using System.Threading;

@@ -1,5 +1,5 @@
 // Stand-in for the C++ standard library types (namespace std) and the C++/CLI runtime tag
-// (namespace g) that the first commit names: layouts only, as shared/GAPS.md fixes them.
+// (namespace g) that the helpers (Module1, in src/) name: layouts only.
 using System.Runtime.InteropServices;
 
 namespace std
