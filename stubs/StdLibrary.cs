@@ -466,9 +466,13 @@ internal partial class Module1
 		*(long*)(node + 16) = head;
 		node[24] = 0;
 		node[25] = 0;
-		return node;
+		byte* result = node;
+		return result;
 	}
 
+	/// <summary>
+	/// A new map node under head, its value built from _Val.
+	/// </summary>
 	internal unsafe static std.GaElement* ocb(std.GpAllocator* allocator, long head, std.FqBucket* _Val)
 	{
 		byte* node = NewTreeNode(GetElementByteSize(1uL), head);
@@ -477,6 +481,9 @@ internal partial class Module1
 		return result;
 	}
 
+	/// <summary>
+	/// A new map node under head, its value built from _Val.
+	/// </summary>
 	internal unsafe static std.hu* ppe(std.gx* allocator, long head, std.it* _Val)
 	{
 		byte* node = NewTreeNode(72uL, head);
