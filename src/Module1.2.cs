@@ -770,7 +770,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* DestroyEventForwarder(ClrInterfaceCPP.CClrEventForwarder* x, uint _Flags)
     {
-        pqf(x);
+        TearDownEventForwarder(x);
         bool flag = (_Flags & 1u) > 0u;
         if (flag)
         {
@@ -795,7 +795,7 @@ internal partial class Module1
         bool flag = *(void**)x != null;
         if (flag)
         {
-            prf(ToTbPointer((std.ta*)x), (ClrInterfaceCPP.CGEAlignmentResult*)*(void**)x);
+            DeleteAlignmentResult(ToTbPointer((std.ta*)x), (ClrInterfaceCPP.CGEAlignmentResult*)*(void**)x);
         }
     }
 
@@ -953,7 +953,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* DestroyGroupHelper(ClrInterfaceCPP.CLegacySVIGroupHelper* x, uint _Flags)
     {
-        pro(x);
+        TearDownGroupHelper(x);
         bool flag = (_Flags & 1u) > 0u;
         if (flag)
         {

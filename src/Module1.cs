@@ -387,11 +387,11 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Each proxy takes 16 bytes, so the size passed to mym is the count times 16.
+	/// Each proxy takes 16 bytes, so the size passed to DeallocateBytes is the count times 16.
 	/// </summary>
 	internal unsafe static void DeallocateProxies(std.GdAllocator* allocator, std._Container_proxy* _Ptr, ulong _Count)
 	{
-		mym((void*)_Ptr, _Count * 16uL);
+		DeallocateBytes((void*)_Ptr, _Count * 16uL);
 	}
 
 	internal unsafe static std.GmBase* ConstructGmBase(std.GmBase* self)
@@ -404,7 +404,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void DeallocateGaElements(std.GpAllocator* allocator, std.GaElement* _Ptr, ulong _Count)
 	{
-		mym((void*)_Ptr, _Count * 144uL);
+		DeallocateBytes((void*)_Ptr, _Count * 144uL);
 	}
 
 	internal unsafe static std.GpAllocator* ConstructGpAllocator(std.GpAllocator* self)
@@ -667,7 +667,7 @@ internal partial class Module1
 	{
 		// Builds the target in place in 120 bytes at _Ptr, which must already point to storage of
 		// that size.
-		nag((ClrInterfaceCPP.CGETarget*)@new(120uL, TargetAddress(_Ptr)), ForwardTarget(_Val));
+		CopyTarget((ClrInterfaceCPP.CGETarget*)@new(120uL, TargetAddress(_Ptr)), ForwardTarget(_Val));
 	}
 
 	/// <summary>

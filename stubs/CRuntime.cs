@@ -45,7 +45,7 @@ internal partial class Module1
 		Marshal.FreeHGlobal((IntPtr)_Block);
 	}
 
-	internal unsafe static void mym(void* _Ptr, ulong _Bytes)
+	internal unsafe static void DeallocateBytes(void* _Ptr, ulong _Bytes)
 	{
 		delete(_Ptr, _Bytes);
 	}
