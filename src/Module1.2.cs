@@ -122,7 +122,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ApplyPositionTuple(std.mc _underscore, std.mb _underscore2, a.pf* __obj, std.mk* _Tpl, std.BjBase* _Ut)
     {
-        StorePositionEvent(__obj, GetTupleArg(pkq(_Tpl), IdentityUt(_Ut)), GetTupleArg(pkt(_Tpl), IdentityUt(_Ut)), GetTupleArg(pkv(_Tpl), IdentityUt(_Ut)), GetTupleArg(pkw(_Tpl), IdentityUt(_Ut)), GetTupleArg(ToBoolPointer(_Tpl), IdentityUt(_Ut)));
+        StorePositionEvent(__obj, GetTupleArg(GetPositionTupleEvent(_Tpl), IdentityUt(_Ut)), GetTupleArg(GetPositionTupleArg1(_Tpl), IdentityUt(_Ut)), GetTupleArg(GetPositionTupleArg2(_Tpl), IdentityUt(_Ut)), GetTupleArg(GetPositionTupleArg3(_Tpl), IdentityUt(_Ut)), GetTupleArg(ToBoolPointer(_Tpl), IdentityUt(_Ut)));
     }
 
     /// <summary>
@@ -131,7 +131,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ApplyPositionQualityTuple(std.mc _underscore, std.md _underscore2, a.pg* __obj, std.ms* _Tpl, std.BjBase* _Ut)
     {
-        StorePositionQualityEvent(__obj, GetTupleArg(pla(_Tpl), IdentityUt(_Ut)), GetTupleArg(plc(_Tpl), IdentityUt(_Ut)), GetTupleArg(pld(_Tpl), IdentityUt(_Ut)), GetTupleArg(ple(_Tpl), IdentityUt(_Ut)), GetTupleArg(plf(_Tpl), IdentityUt(_Ut)), GetTupleArg(ToBoolPointer(_Tpl), IdentityUt(_Ut)));
+        StorePositionQualityEvent(__obj, GetTupleArg(GetPositionQualityTupleEvent(_Tpl), IdentityUt(_Ut)), GetTupleArg(GetPositionQualityTupleArg1(_Tpl), IdentityUt(_Ut)), GetTupleArg(GetPositionQualityTupleArg2(_Tpl), IdentityUt(_Ut)), GetTupleArg(GetPositionQualityTupleArg3(_Tpl), IdentityUt(_Ut)), GetTupleArg(GetPositionQualityTupleArg4(_Tpl), IdentityUt(_Ut)), GetTupleArg(ToBoolPointer(_Tpl), IdentityUt(_Ut)));
     }
 
     /// <summary>
@@ -139,7 +139,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ApplyTransformQualityTuple(std.mc _underscore, std.me _underscore2, a.ph* __obj, std.mw* _Tpl, std.BjBase* _Ut)
     {
-        StoreTransformQualityEvent(__obj, GetTupleArg(pli(_Tpl), IdentityUt(_Ut)), GetTupleArg(plk(_Tpl), IdentityUt(_Ut)), GetTupleArg(pll(_Tpl), IdentityUt(_Ut)), GetTupleArg(plm(_Tpl), IdentityUt(_Ut)), GetTupleArg(pln(_Tpl), IdentityUt(_Ut)), GetTupleArg(plo(_Tpl), IdentityUt(_Ut)), GetTupleArg(plp(_Tpl), IdentityUt(_Ut)), GetTupleArg(plq(_Tpl), IdentityUt(_Ut)), GetTupleArg(ToBoolPointer(_Tpl), IdentityUt(_Ut)));
+        StoreTransformQualityEvent(__obj, GetTupleArg(GetTransformQualityTupleEvent(_Tpl), IdentityUt(_Ut)), GetTupleArg(GetTransformQualityTupleArg1(_Tpl), IdentityUt(_Ut)), GetTupleArg(GetTransformQualityTupleArg2(_Tpl), IdentityUt(_Ut)), GetTupleArg(GetTransformQualityTupleArg3(_Tpl), IdentityUt(_Ut)), GetTupleArg(GetTransformQualityTupleArg4(_Tpl), IdentityUt(_Ut)), GetTupleArg(GetTransformQualityTupleArg5(_Tpl), IdentityUt(_Ut)), GetTupleArg(GetTransformQualityTupleArg6(_Tpl), IdentityUt(_Ut)), GetTupleArg(GetTransformQualityTupleArg7(_Tpl), IdentityUt(_Ut)), GetTupleArg(ToBoolPointer(_Tpl), IdentityUt(_Ut)));
     }
 
     /// <summary>
@@ -147,7 +147,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ApplyVectorQualityTuple(std.mc _underscore, std.me _underscore2, a.pi* __obj, std.nc* _Tpl, std.BjBase* _Ut)
     {
-        StoreVectorQualityEvent(__obj, GetTupleArg(plt(_Tpl), IdentityUt(_Ut)), GetTupleArg(plv(_Tpl), IdentityUt(_Ut)), GetTupleArg(plw(_Tpl), IdentityUt(_Ut)), GetTupleArg(plx(_Tpl), IdentityUt(_Ut)), GetTupleArg(ply(_Tpl), IdentityUt(_Ut)), GetTupleArg(plz(_Tpl), IdentityUt(_Ut)), GetTupleArg(pma(_Tpl), IdentityUt(_Ut)), GetTupleArg(pmb(_Tpl), IdentityUt(_Ut)), GetTupleArg(ToBoolPointer(_Tpl), IdentityUt(_Ut)));
+        StoreVectorQualityEvent(__obj, GetTupleArg(GetVectorQualityTupleEvent(_Tpl), IdentityUt(_Ut)), GetTupleArg(GetVectorQualityTupleArg1(_Tpl), IdentityUt(_Ut)), GetTupleArg(GetVectorQualityTupleArg2(_Tpl), IdentityUt(_Ut)), GetTupleArg(GetVectorQualityTupleArg3(_Tpl), IdentityUt(_Ut)), GetTupleArg(GetVectorQualityTupleArg4(_Tpl), IdentityUt(_Ut)), GetTupleArg(GetVectorQualityTupleArg5(_Tpl), IdentityUt(_Ut)), GetTupleArg(GetVectorQualityTupleArg6(_Tpl), IdentityUt(_Ut)), GetTupleArg(GetVectorQualityTupleArg7(_Tpl), IdentityUt(_Ut)), GetTupleArg(ToBoolPointer(_Tpl), IdentityUt(_Ut)));
     }
 
     /// <summary>
@@ -155,7 +155,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ApplyFocusLimitsTuple(std.mc _underscore, std.mf _underscore2, a.pj* __obj, std.ng* _Tpl, std.BjBase* _Ut)
     {
-        StoreFocusLimitsEvent(__obj, GetTupleArg(pme(_Tpl), IdentityUt(_Ut)), GetTupleArg(pmg(_Tpl), IdentityUt(_Ut)), GetTupleArg(pmh(_Tpl), IdentityUt(_Ut)), GetTupleArg(ToBoolPointer(_Tpl), IdentityUt(_Ut)));
+        StoreFocusLimitsEvent(__obj, GetTupleArg(GetFocusLimitsTupleEvent(_Tpl), IdentityUt(_Ut)), GetTupleArg(GetFocusLimitsTupleArg1(_Tpl), IdentityUt(_Ut)), GetTupleArg(GetFocusLimitsTupleArg2(_Tpl), IdentityUt(_Ut)), GetTupleArg(ToBoolPointer(_Tpl), IdentityUt(_Ut)));
     }
 
     /// <summary>
@@ -164,32 +164,32 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ApplyScanTuple(std.mc _underscore, std.mg _underscore2, a.pk* __obj, std.NjBase* _Tpl, std.BjBase* _Ut)
     {
-        StoreScanEvent(__obj, GetTupleArg(pmk(_Tpl), IdentityUt(_Ut)), GetTupleArg(pmm(_Tpl), IdentityUt(_Ut)), GetTupleArg(ToBoolPointer(_Tpl), IdentityUt(_Ut)));
+        StoreScanEvent(__obj, GetTupleArg(GetScanTupleEvent(_Tpl), IdentityUt(_Ut)), GetTupleArg(GetScanTupleArg1(_Tpl), IdentityUt(_Ut)), GetTupleArg(ToBoolPointer(_Tpl), IdentityUt(_Ut)));
     }
 
     internal static unsafe void ApplyRedLaserIntensityTuple(std.mc _underscore, std.mg _underscore2, a.pl* __obj, std.np* _Tpl, std.BjBase* _Ut)
     {
-        StoreRedLaserIntensityEvent(__obj, GetTupleArg(pmq(_Tpl), IdentityUt(_Ut)), GetTupleArg(pms(_Tpl), IdentityUt(_Ut)), GetTupleArg(ToBoolPointer(_Tpl), IdentityUt(_Ut)));
+        StoreRedLaserIntensityEvent(__obj, GetTupleArg(GetRedLaserIntensityTupleEvent(_Tpl), IdentityUt(_Ut)), GetTupleArg(GetRedLaserIntensityTupleArg1(_Tpl), IdentityUt(_Ut)), GetTupleArg(ToBoolPointer(_Tpl), IdentityUt(_Ut)));
     }
 
     internal static unsafe void ApplyEnableRedLaserFocusTuple(std.mc _underscore, std.mg _underscore2, a.pm* __obj, std.nt* _Tpl, std.BjBase* _Ut)
     {
-        StoreEnableRedLaserFocusEvent(__obj, GetTupleArg(pmw(_Tpl), IdentityUt(_Ut)), GetTupleArg(pmy(_Tpl), IdentityUt(_Ut)), GetTupleArg(ToBoolPointer(_Tpl), IdentityUt(_Ut)));
+        StoreEnableRedLaserFocusEvent(__obj, GetTupleArg(GetEnableRedLaserFocusTupleEvent(_Tpl), IdentityUt(_Ut)), GetTupleArg(GetEnableRedLaserFocusTupleArg1(_Tpl), IdentityUt(_Ut)), GetTupleArg(ToBoolPointer(_Tpl), IdentityUt(_Ut)));
     }
 
     internal static unsafe void ApplyCameraFocusTuple(std.mc _underscore, std.mg _underscore2, a.pn* __obj, std.nx* _Tpl, std.BjBase* _Ut)
     {
-        StoreCameraFocusEvent(__obj, GetTupleArg(pnb(_Tpl), IdentityUt(_Ut)), GetTupleArg(pnd(_Tpl), IdentityUt(_Ut)), GetTupleArg(ToBoolPointer(_Tpl), IdentityUt(_Ut)));
+        StoreCameraFocusEvent(__obj, GetTupleArg(GetCameraFocusTupleEvent(_Tpl), IdentityUt(_Ut)), GetTupleArg(GetCameraFocusTupleArg1(_Tpl), IdentityUt(_Ut)), GetTupleArg(ToBoolPointer(_Tpl), IdentityUt(_Ut)));
     }
 
     internal static unsafe void ApplyCameraAutoFocusTuple(std.mc _underscore, std.mg _underscore2, a.po* __obj, std.oa* _Tpl, std.BjBase* _Ut)
     {
-        StoreCameraAutoFocusEvent(__obj, GetTupleArg(png(_Tpl), IdentityUt(_Ut)), GetTupleArg(pni(_Tpl), IdentityUt(_Ut)), GetTupleArg(ToBoolPointer(_Tpl), IdentityUt(_Ut)));
+        StoreCameraAutoFocusEvent(__obj, GetTupleArg(GetCameraAutoFocusTupleEvent(_Tpl), IdentityUt(_Ut)), GetTupleArg(GetCameraAutoFocusTupleArg1(_Tpl), IdentityUt(_Ut)), GetTupleArg(ToBoolPointer(_Tpl), IdentityUt(_Ut)));
     }
 
     internal static unsafe void ApplyFocusTypeTuple(std.mc _underscore, std.mg _underscore2, a.pp* __obj, std.od* _Tpl, std.BjBase* _Ut)
     {
-        StoreFocusTypeEvent(__obj, GetTupleArg(pnl(_Tpl), IdentityUt(_Ut)), GetTupleArg(pnn(_Tpl), IdentityUt(_Ut)), GetTupleArg(ToBoolPointer(_Tpl), IdentityUt(_Ut)));
+        StoreFocusTypeEvent(__obj, GetTupleArg(GetFocusTypeTupleEvent(_Tpl), IdentityUt(_Ut)), GetTupleArg(GetFocusTypeTupleArg1(_Tpl), IdentityUt(_Ut)), GetTupleArg(ToBoolPointer(_Tpl), IdentityUt(_Ut)));
     }
 
     /// <summary>
@@ -197,7 +197,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ApplyLoadAngleCalibrationTuple(std.mc _underscore, std.mh _underscore2, a.pq* __obj, std.oh* _Tpl, std.BjBase* _Ut)
     {
-        StoreLoadAngleCalibrationEvent(__obj, GetTupleArg(pnr(_Tpl), IdentityUt(_Ut)), GetTupleArg(ToBoolPointer(_Tpl), IdentityUt(_Ut)));
+        StoreLoadAngleCalibrationEvent(__obj, GetTupleArg(GetLoadAngleCalibrationTupleEvent(_Tpl), IdentityUt(_Ut)), GetTupleArg(ToBoolPointer(_Tpl), IdentityUt(_Ut)));
     }
 
     /// <summary>
@@ -286,7 +286,7 @@ internal partial class Module1
 
     internal static unsafe void StorePositionEvent(a.pf* _Func, ClrInterfaceCPP.CEventPosition** _Event, double* _Arg1, double* _Arg2, double* _Arg3, bool* _Flag)
     {
-        poa(_Func, _Event, _Arg1, _Arg2, _Arg3, _Flag);
+        InvokePositionHandler(_Func, _Event, _Arg1, _Arg2, _Arg3, _Flag);
     }
 
     internal static unsafe ClrInterfaceCPP.CEventPositionQuality** GetTupleArg(ClrInterfaceCPP.CEventPositionQuality** _Tid, std.BjBase* _Ut)
@@ -303,7 +303,7 @@ internal partial class Module1
 
     internal static unsafe void StorePositionQualityEvent(a.pg* _Func, ClrInterfaceCPP.CEventPositionQuality** _Event, double* _Arg1, double* _Arg2, double* _Arg3, double* _Arg4, bool* _Flag)
     {
-        poc(_Func, _Event, _Arg1, _Arg2, _Arg3, _Arg4, _Flag);
+        InvokePositionQualityHandler(_Func, _Event, _Arg1, _Arg2, _Arg3, _Arg4, _Flag);
     }
 
     internal static unsafe ClrInterfaceCPP.CEventTransformQuality** GetTupleArg(ClrInterfaceCPP.CEventTransformQuality** _Tid, std.BjBase* _Ut)
@@ -320,7 +320,7 @@ internal partial class Module1
 
     internal static unsafe void StoreTransformQualityEvent(a.ph* _Func, ClrInterfaceCPP.CEventTransformQuality** _Event, double* _Arg1, double* _Arg2, double* _Arg3, double* _Arg4, double* _Arg5, double* _Arg6, double* _Arg7, bool* _Flag)
     {
-        poe(_Func, _Event, _Arg1, _Arg2, _Arg3, _Arg4, _Arg5, _Arg6, _Arg7, _Flag);
+        InvokeTransformQualityHandler(_Func, _Event, _Arg1, _Arg2, _Arg3, _Arg4, _Arg5, _Arg6, _Arg7, _Flag);
     }
 
     internal static unsafe ClrInterfaceCPP.CEventVectorQuality** GetTupleArg(ClrInterfaceCPP.CEventVectorQuality** _Tid, std.BjBase* _Ut)
@@ -337,7 +337,7 @@ internal partial class Module1
 
     internal static unsafe void StoreVectorQualityEvent(a.pi* _Func, ClrInterfaceCPP.CEventVectorQuality** _Event, double* _Arg1, double* _Arg2, double* _Arg3, double* _Arg4, double* _Arg5, double* _Arg6, double* _Arg7, bool* _Flag)
     {
-        pog(_Func, _Event, _Arg1, _Arg2, _Arg3, _Arg4, _Arg5, _Arg6, _Arg7, _Flag);
+        InvokeVectorQualityHandler(_Func, _Event, _Arg1, _Arg2, _Arg3, _Arg4, _Arg5, _Arg6, _Arg7, _Flag);
     }
 
     internal static unsafe ClrInterfaceCPP.CEventFocusLimits** GetTupleArg(ClrInterfaceCPP.CEventFocusLimits** _Tid, std.BjBase* _Ut)
@@ -354,7 +354,7 @@ internal partial class Module1
 
     internal static unsafe void StoreFocusLimitsEvent(a.pj* _Func, ClrInterfaceCPP.CEventFocusLimits** _Event, double* _Arg1, double* _Arg2, bool* _Flag)
     {
-        poi(_Func, _Event, _Arg1, _Arg2, _Flag);
+        InvokeFocusLimitsHandler(_Func, _Event, _Arg1, _Arg2, _Flag);
     }
 
     internal static unsafe ClrInterfaceCPP.CEventScan** GetTupleArg(ClrInterfaceCPP.CEventScan** _Tid, std.BjBase* _Ut)
@@ -377,7 +377,7 @@ internal partial class Module1
 
     internal static unsafe void StoreScanEvent(a.pk* _Func, ClrInterfaceCPP.CEventScan** _Event, std.NativeBlock24H* _Arg1, bool* _Flag)
     {
-        pol(_Func, _Event, _Arg1, _Flag);
+        InvokeScanHandler(_Func, _Event, _Arg1, _Flag);
     }
 
     internal static unsafe ClrInterfaceCPP.CEventRedLaserIntensity** GetTupleArg(ClrInterfaceCPP.CEventRedLaserIntensity** _Tid, std.BjBase* _Ut)
@@ -400,7 +400,7 @@ internal partial class Module1
 
     internal static unsafe void StoreRedLaserIntensityEvent(a.pl* _Func, ClrInterfaceCPP.CEventRedLaserIntensity** _Event, int* _Arg1, bool* _Flag)
     {
-        poo(_Func, _Event, _Arg1, _Flag);
+        InvokeRedLaserIntensityHandler(_Func, _Event, _Arg1, _Flag);
     }
 
     internal static unsafe ClrInterfaceCPP.CEventEnableRedLaserFocus** GetTupleArg(ClrInterfaceCPP.CEventEnableRedLaserFocus** _Tid, std.BjBase* _Ut)
@@ -417,7 +417,7 @@ internal partial class Module1
 
     internal static unsafe void StoreEnableRedLaserFocusEvent(a.pm* _Func, ClrInterfaceCPP.CEventEnableRedLaserFocus** _Event, bool* _Arg1, bool* _Flag)
     {
-        poq(_Func, _Event, _Arg1, _Flag);
+        InvokeEnableRedLaserFocusHandler(_Func, _Event, _Arg1, _Flag);
     }
 
     internal static unsafe ClrInterfaceCPP.CEventCameraFocus** GetTupleArg(ClrInterfaceCPP.CEventCameraFocus** _Tid, std.BjBase* _Ut)
@@ -434,7 +434,7 @@ internal partial class Module1
 
     internal static unsafe void StoreCameraFocusEvent(a.pn* _Func, ClrInterfaceCPP.CEventCameraFocus** _Event, double* _Arg1, bool* _Flag)
     {
-        pos(_Func, _Event, _Arg1, _Flag);
+        InvokeCameraFocusHandler(_Func, _Event, _Arg1, _Flag);
     }
 
     internal static unsafe ClrInterfaceCPP.CEventCameraAutoFocus** GetTupleArg(ClrInterfaceCPP.CEventCameraAutoFocus** _Tid, std.BjBase* _Ut)
@@ -451,7 +451,7 @@ internal partial class Module1
 
     internal static unsafe void StoreCameraAutoFocusEvent(a.po* _Func, ClrInterfaceCPP.CEventCameraAutoFocus** _Event, bool* _Arg1, bool* _Flag)
     {
-        pou(_Func, _Event, _Arg1, _Flag);
+        InvokeCameraAutoFocusHandler(_Func, _Event, _Arg1, _Flag);
     }
 
     internal static unsafe ClrInterfaceCPP.CEventFocusType** GetTupleArg(ClrInterfaceCPP.CEventFocusType** _Tid, std.BjBase* _Ut)
@@ -474,7 +474,7 @@ internal partial class Module1
 
     internal static unsafe void StoreFocusTypeEvent(a.pp* _Func, ClrInterfaceCPP.CEventFocusType** _Event, ClrInterfaceCPP.ClrFocusType* _Arg1, bool* _Flag)
     {
-        pox(_Func, _Event, _Arg1, _Flag);
+        InvokeFocusTypeHandler(_Func, _Event, _Arg1, _Flag);
     }
 
     internal static unsafe ClrInterfaceCPP.CEventLoadAngleCalibrationParameterFile** GetTupleArg(ClrInterfaceCPP.CEventLoadAngleCalibrationParameterFile** _Tid, std.BjBase* _Ut)
@@ -491,7 +491,7 @@ internal partial class Module1
 
     internal static unsafe void StoreLoadAngleCalibrationEvent(a.pq* _Func, ClrInterfaceCPP.CEventLoadAngleCalibrationParameterFile** _Event, bool* _Flag)
     {
-        poz(_Func, _Event, _Flag);
+        InvokeLoadAngleCalibrationHandler(_Func, _Event, _Flag);
     }
 
     /// <summary>
@@ -1081,7 +1081,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe double* CopyDoubleRange(std.NativeBlock24L* x, double* _First, double* _Last, double* _Dest)
     {
-        double* result = ptw(_First, _Last, _Dest, run(x));
+        double* result = ptw(_First, _Last, _Dest, GetGnInfo(x));
         return result;
     }
 

@@ -429,7 +429,7 @@ internal partial class Module1
 	internal unsafe static ulong CalculateGrowthL(std.NativeBlock24L* self, ulong _Newsize)
 	{
 		ulong result = default(ulong);
-		ulong oldCapacity = nzg(self);
+		ulong oldCapacity = GetCapacityL(self);
 		ulong maxSize = nzc(self);
 		// This is written as a subtraction, not as old + old/2 > max, so the test cannot overflow.
 		// Example: with max 100 and old 70, 70 > 100 − 35, so the result is capped at 100.
@@ -455,12 +455,12 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same growth rule as CalculateGrowthL, applied to the other block type through nzi and nzf.
+	/// Same growth rule as CalculateGrowthL, applied to the other block type through GetCapacityH and nzf.
 	/// </summary>
 	internal unsafe static ulong CalculateGrowthH(std.NativeBlock24H* self, ulong _Newsize)
 	{
 		ulong result = default(ulong);
-		ulong oldCapacity = nzi(self);
+		ulong oldCapacity = GetCapacityH(self);
 		ulong maxSize = nzf(self);
 		// This subtraction form also avoids overflow when the capacity is near the maximum.
 		if (oldCapacity > maxSize - oldCapacity / 2uL)
@@ -719,11 +719,11 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The copy uses the map's two parts, read by ruq and rup, together with the source bucket.
+	/// The copy uses the map's two parts, read by GetEgMapAllocator and GetEgMapHead, together with the source bucket.
 	/// </summary>
 	internal unsafe static std.GaElement* CopyEgMapNodes(std.EgMap* self, std.FqBucket* _Src)
 	{
-		return ocb(ruq(self), *(long*)rup(self), PassFqBucket(_Src));
+		return ocb(GetEgMapAllocator(self), *(long*)GetEgMapHead(self), PassFqBucket(_Src));
 	}
 
 	internal unsafe static std.FlIterator* MoveFlIterator(std.FlIterator* value)
@@ -881,7 +881,7 @@ internal partial class Module1
 	[SpecialName]
 	internal unsafe static std.MiVector* AssignMiVector(std.MiVector* self, std.MiVector* other)
 	{
-		ogc((std.MjBase*)self, (std.MjBase*)other);
+		AssignMjBase((std.MjBase*)self, (std.MjBase*)other);
 		return self;
 	}
 
@@ -892,71 +892,71 @@ internal partial class Module1
 
 	internal unsafe static std.MiVector* CopyMiVector(std.MiVector* self, std.MiVector* other)
 	{
-		rvm((std.MjBase*)self, (std.MjBase*)other);
+		CopyMjBase((std.MjBase*)self, (std.MjBase*)other);
 		return self;
 	}
 
 	[SpecialName]
 	internal unsafe static std.MqVector* AssignMqVector(std.MqVector* self, std.MqVector* other)
 	{
-		ogo((std.MrBase*)self, (std.MrBase*)other);
+		AssignMrBase((std.MrBase*)self, (std.MrBase*)other);
 		return self;
 	}
 
 	internal unsafe static std.MqVector* CopyMqVector(std.MqVector* self, std.MqVector* other)
 	{
-		rvt((std.MrBase*)self, (std.MrBase*)other);
+		CopyMrBase((std.MrBase*)self, (std.MrBase*)other);
 		return self;
 	}
 
 	[SpecialName]
 	internal unsafe static std.MuVector* AssignMuVector(std.MuVector* self, std.MuVector* other)
 	{
-		ogu((std.MvBase*)self, (std.MvBase*)other);
+		AssignMvBase((std.MvBase*)self, (std.MvBase*)other);
 		return self;
 	}
 
 	internal unsafe static std.MuVector* CopyMuVector(std.MuVector* self, std.MuVector* other)
 	{
-		rvx((std.MvBase*)self, (std.MvBase*)other);
+		CopyMvBase((std.MvBase*)self, (std.MvBase*)other);
 		return self;
 	}
 
 	[SpecialName]
 	internal unsafe static std.NaVector* AssignNaVector(std.NaVector* self, std.NaVector* other)
 	{
-		ohe((std.NbBase*)self, (std.NbBase*)other);
+		AssignNbBase((std.NbBase*)self, (std.NbBase*)other);
 		return self;
 	}
 
 	internal unsafe static std.NaVector* CopyNaVector(std.NaVector* self, std.NaVector* other)
 	{
-		rwd((std.NbBase*)self, (std.NbBase*)other);
+		CopyNbBase((std.NbBase*)self, (std.NbBase*)other);
 		return self;
 	}
 
 	[SpecialName]
 	internal unsafe static std.NeVector* AssignNeVector(std.NeVector* self, std.NeVector* other)
 	{
-		ohq((std.NfBase*)self, (std.NfBase*)other);
+		AssignNfBase((std.NfBase*)self, (std.NfBase*)other);
 		return self;
 	}
 
 	internal unsafe static std.NeVector* CopyNeVector(std.NeVector* self, std.NeVector* other)
 	{
-		rwg((std.NfBase*)self, (std.NfBase*)other);
+		CopyNfBase((std.NfBase*)self, (std.NfBase*)other);
 		return self;
 	}
 
 	internal unsafe static void DestroyNhVector(std.NhVector* self)
 	{
-		oib((std.NiBase*)self);
+		DestroyNiBase((std.NiBase*)self);
 	}
 
 	[SpecialName]
 	internal unsafe static std.NhVector* AssignNhVector(std.NhVector* self, std.NhVector* other)
 	{
-		ohx((std.NiBase*)self, (std.NiBase*)other);
+		AssignNiBase((std.NiBase*)self, (std.NiBase*)other);
 		return self;
 	}
 
@@ -969,7 +969,7 @@ internal partial class Module1
 
 	internal unsafe static void DestroyNjBase(std.NjBase* self)
 	{
-		oid((std.NkBase*)self);
+		DestroyNkBase((std.NkBase*)self);
 	}
 
 	internal unsafe static void DestroyNlVector(std.NlVector* self)
@@ -979,7 +979,7 @@ internal partial class Module1
 
 	internal unsafe static std.NhVector* CopyNhVector(std.NhVector* self, std.NhVector* other)
 	{
-		rwj((std.NiBase*)self, (std.NiBase*)other);
+		CopyNiBase((std.NiBase*)self, (std.NiBase*)other);
 		return self;
 	}
 
@@ -992,65 +992,65 @@ internal partial class Module1
 	[SpecialName]
 	internal unsafe static std.NnVector* AssignNnVector(std.NnVector* self, std.NnVector* other)
 	{
-		oih((std.NoBase*)self, (std.NoBase*)other);
+		AssignNoBase((std.NoBase*)self, (std.NoBase*)other);
 		return self;
 	}
 
 	internal unsafe static std.NnVector* CopyNnVector(std.NnVector* self, std.NnVector* other)
 	{
-		rwo((std.NoBase*)self, (std.NoBase*)other);
+		CopyNoBase((std.NoBase*)self, (std.NoBase*)other);
 		return self;
 	}
 
 	[SpecialName]
 	internal unsafe static std.NrVector* AssignNrVector(std.NrVector* self, std.NrVector* other)
 	{
-		oin((std.NsBase*)self, (std.NsBase*)other);
+		AssignNsBase((std.NsBase*)self, (std.NsBase*)other);
 		return self;
 	}
 
 	internal unsafe static std.NrVector* CopyNrVector(std.NrVector* self, std.NrVector* other)
 	{
-		rws((std.NsBase*)self, (std.NsBase*)other);
+		CopyNsBase((std.NsBase*)self, (std.NsBase*)other);
 		return self;
 	}
 
 	[SpecialName]
 	internal unsafe static std.NvVector* AssignNvVector(std.NvVector* self, std.NvVector* other)
 	{
-		oje((std.NwBase*)self, (std.NwBase*)other);
+		AssignNwBase((std.NwBase*)self, (std.NwBase*)other);
 		return self;
 	}
 
 	internal unsafe static std.NvVector* CopyNvVector(std.NvVector* self, std.NvVector* other)
 	{
-		rww((std.NwBase*)self, (std.NwBase*)other);
+		CopyNwBase((std.NwBase*)self, (std.NwBase*)other);
 		return self;
 	}
 
 	[SpecialName]
 	internal unsafe static std.NyVector* AssignNyVector(std.NyVector* self, std.NyVector* other)
 	{
-		ojj((std.NzBase*)self, (std.NzBase*)other);
+		AssignNzBase((std.NzBase*)self, (std.NzBase*)other);
 		return self;
 	}
 
 	internal unsafe static std.NyVector* CopyNyVector(std.NyVector* self, std.NyVector* other)
 	{
-		rwz((std.NzBase*)self, (std.NzBase*)other);
+		CopyNzBase((std.NzBase*)self, (std.NzBase*)other);
 		return self;
 	}
 
 	[SpecialName]
 	internal unsafe static std.ObVector* AssignObVector(std.ObVector* self, std.ObVector* other)
 	{
-		ojx((std.ObBase*)self, (std.ObBase*)other);
+		AssignObBase((std.ObBase*)self, (std.ObBase*)other);
 		return self;
 	}
 
 	internal unsafe static std.ObVector* CopyObVector(std.ObVector* self, std.ObVector* other)
 	{
-		rxc((std.ObBase*)self, (std.ObBase*)other);
+		CopyObBase((std.ObBase*)self, (std.ObBase*)other);
 		return self;
 	}
 
@@ -1116,13 +1116,13 @@ internal partial class Module1
 	[SpecialName]
 	internal unsafe static std.OfVector* AssignOfVector(std.OfVector* self, std.OfVector* other)
 	{
-		okn((std.OgBase*)self, (std.OgBase*)other);
+		AssignOgBase((std.OgBase*)self, (std.OgBase*)other);
 		return self;
 	}
 
 	internal unsafe static std.OfVector* CopyOfVector(std.OfVector* self, std.OfVector* other)
 	{
-		rxg((std.OgBase*)self, (std.OgBase*)other);
+		CopyOgBase((std.OgBase*)self, (std.OgBase*)other);
 		return self;
 	}
 
@@ -1299,12 +1299,12 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The raw pointer goes into the first 8 bytes before myz receives the owning container.
+	/// The raw pointer goes into the first 8 bytes before AdoptIterator receives the owning container.
 	/// </summary>
 	internal unsafe static std.OvIterator* ConstructOvIterator(std.OvIterator* self, char* _Parg, std._Container_base0* _Pstring)
 	{
 		*(long*)self = (long)_Parg;
-		myz((std._Iterator_base0*)self, (void*)_Pstring);
+		AdoptIterator((std._Iterator_base0*)self, (void*)_Pstring);
 		return self;
 	}
 
@@ -1340,7 +1340,7 @@ internal partial class Module1
 	internal unsafe static std.OpIterator* ConstructOpIterator(std.OpIterator* self, int* _Parg, std._Container_base0* _Pvector)
 	{
 		*(long*)self = (long)_Parg;
-		myz((std._Iterator_base0*)self, (void*)_Pvector);
+		AdoptIterator((std._Iterator_base0*)self, (void*)_Pvector);
 		return self;
 	}
 
@@ -1369,7 +1369,7 @@ internal partial class Module1
 	internal unsafe static std.OqIterator* ConstructOqIterator(std.OqIterator* self, ClrInterfaceCPP.CAzElRangePair* _Parg, std._Container_base0* _Pvector)
 	{
 		*(long*)self = (long)_Parg;
-		myz((std._Iterator_base0*)self, (void*)_Pvector);
+		AdoptIterator((std._Iterator_base0*)self, (void*)_Pvector);
 		return self;
 	}
 

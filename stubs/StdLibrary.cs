@@ -99,7 +99,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static std.GnInfo* run(std.NativeBlock24L* self)
+	internal unsafe static std.GnInfo* GetGnInfo(std.NativeBlock24L* self)
 	{
 		std.GnInfo* result = (std.GnInfo*)self;
 		return result;
@@ -117,20 +117,20 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static std.GaElement** rup(std.EgMap* self)
+	internal unsafe static std.GaElement** GetEgMapHead(std.EgMap* self)
 	{
 		std.GaElement** result = (std.GaElement**)self;
 		return result;
 	}
 
-	internal unsafe static std.GpAllocator* ruq(std.EgMap* self)
+	internal unsafe static std.GpAllocator* GetEgMapAllocator(std.EgMap* self)
 	{
 		std.GpAllocator* result = (std.GpAllocator*)self;
 		return result;
 	}
 
 	// A non-debugging container keeps no iterator registry: adopting and checking do nothing.
-	internal unsafe static void myz(std._Iterator_base0* self, void* _Parent)
+	internal unsafe static void AdoptIterator(std._Iterator_base0* self, void* _Parent)
 	{
 	}
 
@@ -154,7 +154,7 @@ internal partial class Module1
 	/// <summary>
 	/// Capacity of the double buffer: (end - first) / 8.
 	/// </summary>
-	internal unsafe static ulong nzg(std.NativeBlock24L* self)
+	internal unsafe static ulong GetCapacityL(std.NativeBlock24L* self)
 	{
 		ulong result = (ulong)(((long*)self)[2] - *(long*)self) / 8uL;
 		return result;
@@ -163,7 +163,7 @@ internal partial class Module1
 	/// <summary>
 	/// Capacity of the scan buffer: (end - first) / 64.
 	/// </summary>
-	internal unsafe static ulong nzi(std.NativeBlock24H* self)
+	internal unsafe static ulong GetCapacityH(std.NativeBlock24H* self)
 	{
 		ulong result = (ulong)(((long*)self)[2] - *(long*)self) / 64uL;
 		return result;
@@ -171,7 +171,7 @@ internal partial class Module1
 
 	internal unsafe static ulong nzc(std.NativeBlock24L* self)
 	{
-		ulong result = GnMaxSize(run(self));
+		ulong result = GnMaxSize(GetGnInfo(self));
 		return result;
 	}
 
