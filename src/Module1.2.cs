@@ -19,7 +19,7 @@ internal partial class Module1
 
     internal static unsafe void ConstructItFromOj(std.gx* _underscore, std.it* _Ptr, std.OjBase* x)
     {
-        pkd((std.it*)@new(40uL, GetRawPointer(_Ptr)), PassOjPtr(x));
+        CopyItFromOj((std.it*)@new(40uL, GetRawPointer(_Ptr)), PassOjPtr(x));
     }
 
     /// <summary>
@@ -229,12 +229,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Unlike the scalar versions, the buffer is constructed through rui from the source buffer
+    /// Unlike the scalar versions, the buffer is constructed through CopyNativeBlock24H from the source buffer
     /// rather than by a raw byte copy.
     /// </summary>
     internal static unsafe std.NlVector* ConstructScanValue(std.NlVector* x, std.NativeBlock24H* _Arg)
     {
-        rui((std.NativeBlock24H*)x, ForwardDv(_Arg));
+        CopyNativeBlock24H((std.NativeBlock24H*)x, ForwardDv(_Arg));
         return x;
     }
 
@@ -614,7 +614,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe std.hu* BuildNode(std.FzBase* x, std.it* _Val)
     {
-        std.hu* result = ppe(ToPairBase(x), *(long*)ToNodeBase(x), ForwardItPointer(_Val));
+        std.hu* result = NewHuNode(ToPairBase(x), *(long*)ToNodeBase(x), ForwardItPointer(_Val));
         return result;
     }
 
@@ -626,11 +626,11 @@ internal partial class Module1
 
     /// <summary>
     /// Same 40-byte placement construction as ConstructItFromOj, but copies from another node value
-    /// through ppg.
+    /// through CopyItFromIt.
     /// </summary>
     internal static unsafe void ConstructItFromIt(std.gx* _underscore, std.it* _Ptr, std.it* x)
     {
-        ppg((std.it*)@new(40uL, GetRawPointer(_Ptr)), ForwardItPointer(x));
+        CopyItFromIt((std.it*)@new(40uL, GetRawPointer(_Ptr)), ForwardItPointer(x));
     }
 
     /// <summary>
@@ -689,13 +689,13 @@ internal partial class Module1
 
     internal static unsafe std.JoBase* ResetJoState(std.JoBase* x)
     {
-        ppx((std.ow*)x);
+        ResetOw((std.ow*)x);
         return x;
     }
 
     internal static unsafe std.JnBase* ResetJnState(std.JnBase* x)
     {
-        ppz((std.ox*)x);
+        ResetOx((std.ox*)x);
         return x;
     }
 
@@ -718,12 +718,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same pattern for a 24-byte buffer: nfl tears down the contents first, and the block is freed
+    /// Same pattern for a 24-byte buffer: FreeNativeBlock24H tears down the contents first, and the block is freed
     /// only when bit 0 of _Flags is set.
     /// </summary>
     internal static unsafe void* DestroyDvStorage(std.NativeBlock24H* x, uint _Flags)
     {
-        nfl(x);
+        FreeNativeBlock24H(x);
         bool flag = (_Flags & 1u) > 0u;
         if (flag)
         {
@@ -734,12 +734,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same pattern for 16-byte storage; olk runs before the optional free so the contents are
+    /// Same pattern for 16-byte storage; ReleaseJnBase runs before the optional free so the contents are
     /// never touched after the memory is released.
     /// </summary>
     internal static unsafe void* DestroyJnStorage(std.JnBase* x, uint _Flags)
     {
-        olk(x);
+        ReleaseJnBase(x);
         bool flag = (_Flags & 1u) > 0u;
         if (flag)
         {
@@ -750,11 +750,11 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same pattern for 16-byte storage, with olj as the content teardown.
+    /// Same pattern for 16-byte storage, with ReleaseJoBase as the content teardown.
     /// </summary>
     internal static unsafe void* DestroyJoStorage(std.JoBase* x, uint _Flags)
     {
-        olj(x);
+        ReleaseJoBase(x);
         bool flag = (_Flags & 1u) > 0u;
         if (flag)
         {
@@ -832,29 +832,29 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The current contents are reset before psd takes over _Other, so whatever x held before is
+    /// The current contents are reset before TakeOverOx takes over _Other, so whatever x held before is
     /// released rather than overwritten.
     /// </summary>
     internal static unsafe std.JnBase* AssignJn(std.JnBase* x, std.JnBase* _Other)
     {
-        ppz((std.ox*)x);
-        psd((std.ox*)x, _Other);
+        ResetOx((std.ox*)x);
+        TakeOverOx((std.ox*)x, _Other);
         return x;
     }
 
     /// <summary>
-    /// Same order as AssignJn: reset through ppx first, then take over _Other through pse.
+    /// Same order as AssignJn: reset through ResetOw first, then take over _Other through TakeOverOw.
     /// </summary>
     internal static unsafe std.JoBase* AssignJo(std.JoBase* x, std.JoBase* _Other)
     {
-        ppx((std.ow*)x);
-        pse((std.ow*)x, _Other);
+        ResetOw((std.ow*)x);
+        TakeOverOw((std.ow*)x, _Other);
         return x;
     }
 
     internal static unsafe void ResetFu(std.NativeBlock24B* x)
     {
-        prk(x);
+        FreeNativeBlock24B(x);
     }
 
     internal static unsafe ClrInterfaceCPP.CGEProgressBase* GetProgressBasePointer(std.hb* x)
@@ -864,25 +864,25 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Appends one double to the 24-byte value buffer through pqt.
+    /// Appends one double to the 24-byte value buffer through EmplaceBackDouble.
     /// </summary>
     internal static unsafe void AppendDouble(std.NativeBlock24L* x, double* _Val)
     {
-        pqt(x, IdentityDouble(_Val));
+        EmplaceBackDouble(x, IdentityDouble(_Val));
     }
 
     /// <summary>
     /// Appends one scan measurement to the buffer; EmplaceScanMeasurement below passes the pointer
-    /// straight to pra instead.
+    /// straight to PushBackScanMeasurement instead.
     /// </summary>
     internal static unsafe void AppendScanMeasurement(std.NativeBlock24H* x, ClrInterfaceCPP.CScanMeasurement* _Val)
     {
-        pqy(x, IdentityScanMeasurement(_Val));
+        EmplaceBackScanMeasurement(x, IdentityScanMeasurement(_Val));
     }
 
     internal static unsafe void EmplaceScanMeasurement(std.NativeBlock24H* x, ClrInterfaceCPP.CScanMeasurement* _Val)
     {
-        pra(x, _Val);
+        PushBackScanMeasurement(x, _Val);
     }
 
     /// <summary>
@@ -1013,12 +1013,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Prepares the iterator part first, then initialises the rest through psv.
+    /// Prepares the iterator part first, then initialises the rest through ClearIaBase.
     /// </summary>
     internal static unsafe std.GzBase* InitGz(std.GzBase* x, std._Zero_then_variadic_args_t _underscore)
     {
         ForwardGkIterator((std.GkIterator*)x);
-        psv((std.IaBase*)x);
+        ClearIaBase((std.IaBase*)x);
         return x;
     }
 
@@ -1062,12 +1062,12 @@ internal partial class Module1
 
     internal static unsafe void CopyJn(std.JnBase* x, std.JnBase* _Other)
     {
-        ptf((std.ox*)x, (std.ox*)_Other);
+        ShareOx((std.ox*)x, (std.ox*)_Other);
     }
 
     internal static unsafe void CopyJo(std.JoBase* x, std.JoBase* _Other)
     {
-        ptg((std.ow*)x, (std.ow*)_Other);
+        ShareOw((std.ow*)x, (std.ow*)_Other);
     }
 
     internal static unsafe std.GkIterator* ForwardGkIterator(std.GkIterator* x)
@@ -1081,7 +1081,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe double* CopyDoubleRange(std.NativeBlock24L* x, double* _First, double* _Last, double* _Dest)
     {
-        double* result = ptw(_First, _Last, _Dest, GetGnInfo(x));
+        double* result = CopyDoubles(_First, _Last, _Dest, GetGnInfo(x));
         return result;
     }
 
@@ -1091,7 +1091,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe ClrInterfaceCPP.CScanMeasurement* CopyScanRange(std.NativeBlock24H* __unnamed0, ClrInterfaceCPP.CScanMeasurement* _First, ClrInterfaceCPP.CScanMeasurement* _Last, ClrInterfaceCPP.CScanMeasurement* _Dest)
     {
-        ClrInterfaceCPP.CScanMeasurement* result = ptx(_First, _Last, _Dest, ViewAsGuFromDv(__unnamed0));
+        ClrInterfaceCPP.CScanMeasurement* result = CopyScanMeasurements(_First, _Last, _Dest, ViewAsGuFromDv(__unnamed0));
         return result;
     }
 

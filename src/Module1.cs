@@ -5,12 +5,12 @@ using System.Runtime.InteropServices;
 internal partial class Module1
 {
 	/// <summary>
-	/// The allocator part is set up before nys runs on the base part.
+	/// The allocator part is set up before ConstructGbBase runs on the base part.
 	/// </summary>
 	internal unsafe static std.HgStorage* ConstructHgStorage(std.HgStorage* self, std._Zero_then_variadic_args_t tag)
 	{
 		ConstructGpAllocator((std.GpAllocator*)self);
-		nys((std.GbBase*)self);
+		ConstructGbBase((std.GbBase*)self);
 		return self;
 	}
 
@@ -341,19 +341,19 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The base part is set up before nyq runs.
+	/// The base part is set up before ConstructGlBase runs.
 	/// </summary>
 	internal unsafe static std.HaBase* ConstructHaBase(std.HaBase* self, std._Zero_then_variadic_args_t tag)
 	{
 		ConstructGmBase((std.GmBase*)self);
-		nyq((std.GlBase*)self);
+		ConstructGlBase((std.GlBase*)self);
 		return self;
 	}
 
 	/// <summary>
 	/// Converts an element count to a byte count at 144 bytes per element. The limit is the largest
 	/// count whose product still fits in 64 bits: 128102389400760775 × 144 = 18446744073709551600,
-	/// just under 2^64 − 1. A larger count is passed to mwv before the multiply, so the product
+	/// just under 2^64 − 1. A larger count is passed to ThrowArrayTooLong before the multiply, so the product
 	/// cannot wrap.
 	/// </summary>
 	internal static ulong GetElementByteSize(ulong _Count)
@@ -361,7 +361,7 @@ internal partial class Module1
 		ulong result;
 		if (_Count > 128102389400760775uL)
 		{
-			mwv();
+			ThrowArrayTooLong();
 		}
 		// Example: 3 elements need 432 bytes.
 		result = _Count * 144uL;
@@ -369,13 +369,13 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Always runs nxy first. The 112-byte block is freed only when bit 0 of the flags is set. With
+	/// Always runs FreeFqBucketKey first. The 112-byte block is freed only when bit 0 of the flags is set. With
 	/// flags 0, as DestroyFqBucket passes, the object is torn down but its storage is kept, so the
 	/// caller still owns the storage.
 	/// </summary>
 	internal unsafe static void* DeleteFqBucket(std.FqBucket* self, uint _Flags)
 	{
-		nxy(self);
+		FreeFqBucketKey(self);
 		if ((_Flags & 1u) != 0u)
 		{
 			// This size must match the 112 bytes used when the bucket is constructed in
@@ -430,7 +430,7 @@ internal partial class Module1
 	{
 		ulong result = default(ulong);
 		ulong oldCapacity = GetCapacityL(self);
-		ulong maxSize = nzc(self);
+		ulong maxSize = GetMaxSizeL(self);
 		// This is written as a subtraction, not as old + old/2 > max, so the test cannot overflow.
 		// Example: with max 100 and old 70, 70 > 100 − 35, so the result is capped at 100.
 		if (oldCapacity > maxSize - oldCapacity / 2uL)
@@ -455,13 +455,13 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same growth rule as CalculateGrowthL, applied to the other block type through GetCapacityH and nzf.
+	/// Same growth rule as CalculateGrowthL, applied to the other block type through GetCapacityH and GetMaxSizeH.
 	/// </summary>
 	internal unsafe static ulong CalculateGrowthH(std.NativeBlock24H* self, ulong _Newsize)
 	{
 		ulong result = default(ulong);
 		ulong oldCapacity = GetCapacityH(self);
-		ulong maxSize = nzf(self);
+		ulong maxSize = GetMaxSizeH(self);
 		// This subtraction form also avoids overflow when the capacity is near the maximum.
 		if (oldCapacity > maxSize - oldCapacity / 2uL)
 		{
@@ -647,13 +647,13 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Strict ordering: true only when oaz returns a negative value, so equal nodes give false both
+	/// Strict ordering: true only when CompareBlNodeKeys returns a negative value, so equal nodes give false both
 	/// ways.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool IsLessBlNode(std.BlNode* _Left, std.BlNode* _Right)
 	{
-		bool result = ((oaz(_Left, _Right) < 0) ? true : false);
+		bool result = ((CompareBlNodeKeys(_Left, _Right) < 0) ? true : false);
 		return result;
 	}
 
@@ -723,7 +723,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static std.GaElement* CopyEgMapNodes(std.EgMap* self, std.FqBucket* _Src)
 	{
-		return ocb(GetEgMapAllocator(self), *(long*)GetEgMapHead(self), PassFqBucket(_Src));
+		return NewGaElementNode(GetEgMapAllocator(self), *(long*)GetEgMapHead(self), PassFqBucket(_Src));
 	}
 
 	internal unsafe static std.FlIterator* MoveFlIterator(std.FlIterator* value)
@@ -789,12 +789,12 @@ internal partial class Module1
 	internal unsafe static void ConstructFqBucket(std.GpAllocator* allocator, std.FqBucket* _Ptr, std.FqBucket* _Val)
 	{
 		// Builds the bucket in place in 112 bytes, the same size that DeleteFqBucket frees.
-		oce((std.FqBucket*)@new(112uL, FqBucketAddress(_Ptr)), PassFqBucket(_Val));
+		CopyFqBucket((std.FqBucket*)@new(112uL, FqBucketAddress(_Ptr)), PassFqBucket(_Val));
 	}
 
 	internal unsafe static void DestroyLogicError(std.logic_error* self)
 	{
-		mwn((std.exception*)self);
+		DestroyException((std.exception*)self);
 	}
 
 	/// <summary>
@@ -963,7 +963,7 @@ internal partial class Module1
 	[SpecialName]
 	internal unsafe static std.NlVector* AssignNlVector(std.NlVector* self, std.NlVector* other)
 	{
-		nfm((std.NativeBlock24H*)self, (std.NativeBlock24H*)other);
+		AssignNativeBlock24H((std.NativeBlock24H*)self, (std.NativeBlock24H*)other);
 		return self;
 	}
 
@@ -974,7 +974,7 @@ internal partial class Module1
 
 	internal unsafe static void DestroyNlVector(std.NlVector* self)
 	{
-		nfl((std.NativeBlock24H*)self);
+		FreeNativeBlock24H((std.NativeBlock24H*)self);
 	}
 
 	internal unsafe static std.NhVector* CopyNhVector(std.NhVector* self, std.NhVector* other)
@@ -985,7 +985,7 @@ internal partial class Module1
 
 	internal unsafe static std.NlVector* CopyNlVector(std.NlVector* self, std.NlVector* other)
 	{
-		rui((std.NativeBlock24H*)self, (std.NativeBlock24H*)other);
+		CopyNativeBlock24H((std.NativeBlock24H*)self, (std.NativeBlock24H*)other);
 		return self;
 	}
 
@@ -1137,7 +1137,7 @@ internal partial class Module1
 
 	internal unsafe static void DestroyOjBase(std.OjBase* self)
 	{
-		nfq((std.BlNode*)self);
+		FreeBlNodeKey((std.BlNode*)self);
 	}
 
 	internal unsafe static std.OmIterator* GetOmIterator(std.NativeBlock24F* self)
@@ -1152,17 +1152,17 @@ internal partial class Module1
 
 	internal unsafe static void TidyNativeBlock24F(std.NativeBlock24F* self)
 	{
-		omv(self);
+		FreeNativeBlock24F(self);
 	}
 
 	internal unsafe static void DestroyJoBase(std.JoBase* self)
 	{
-		omx((std.ow*)self);
+		ReleaseOw((std.ow*)self);
 	}
 
 	internal unsafe static void DestroyJnBase(std.JnBase* self)
 	{
-		omy((std.ox*)self);
+		ReleaseOx((std.ox*)self);
 	}
 
 	/// <summary>
@@ -1217,17 +1217,17 @@ internal partial class Module1
 
 	internal unsafe static void PushBackInt(std.NativeBlock24M* self, int* _Val)
 	{
-		olw(self, _Val);
+		EmplaceBackInt(self, _Val);
 	}
 
 	internal unsafe static void TidyNativeBlock24M(std.NativeBlock24M* self)
 	{
-		onh(self);
+		FreeNativeBlock24M(self);
 	}
 
 	internal unsafe static void DestroyOsBase(std.OsBase* self)
 	{
-		oni(self);
+		FreeOsBase(self);
 	}
 
 	internal unsafe static ClrInterfaceCPP.CLegacySVIGroupHelper* GetSviGroupHelper(std.JpBase* self)
@@ -1258,24 +1258,24 @@ internal partial class Module1
 
 	internal unsafe static void PushBackRangePair(std.NativeBlock24B* self, ClrInterfaceCPP.CAzElRangePair* _Val)
 	{
-		oml(self, ForwardRangePairArg(_Val));
+		EmplaceBackRangePair(self, ForwardRangePairArg(_Val));
 	}
 
 	internal unsafe static std.EkBase* AssignEkBase(std.EkBase* self, std.EkBase* _Right)
 	{
-		onr((std.FzBase*)self, (std.FzBase*)ForwardEk(_Right));
+		AssignFzBase((std.FzBase*)self, (std.FzBase*)ForwardEk(_Right));
 		return self;
 	}
 
 	internal unsafe static void TidyFzBase(std.FzBase* self)
 	{
-		// The node part and the pair part are passed together to ora.
-		ora(ToNodeBase(self), ToPairBase(self));
+		// The node part and the pair part are passed together to FreeTree.
+		FreeTree(ToNodeBase(self), ToPairBase(self));
 	}
 
 	internal unsafe static std.LzString* BeginBlString(std.BlNode* self, std.LzString* iterator)
 	{
-		ConstructLzString(iterator, ForwardCharPtr(rux((std.BuString*)self)), (std._Container_base0*)ForwardBu((std.BuString*)self));
+		ConstructLzString(iterator, ForwardCharPtr(GetBuStringData((std.BuString*)self)), (std._Container_base0*)ForwardBu((std.BuString*)self));
 		std.LzString* result = iterator;
 		return result;
 	}
@@ -1384,11 +1384,11 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// onz is called with 0 to start the base part.
+	/// StoreOsBase is called with 0 to start the base part.
 	/// </summary>
 	internal unsafe static std.OsBase* ConstructOsBase(std.OsBase* self)
 	{
-		onz(self, 0L);
+		StoreOsBase(self, 0L);
 		return self;
 	}
 

@@ -460,22 +460,22 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Copies the scan binder: the buffer at offset 16 gets storage of its own through rui, never
+	/// Copies the scan binder: the buffer at offset 16 gets storage of its own through CopyNativeBlock24H, never
 	/// shared with other.
 	/// </summary>
 	internal unsafe static std.NiBase* CopyNiBase(std.NiBase* self, std.NiBase* other)
 	{
 		CopyBinder(self, other, sizeof(std.NiBase));
-		rui((std.NativeBlock24H*)((byte*)self + 16), (std.NativeBlock24H*)((byte*)other + 16));
+		CopyNativeBlock24H((std.NativeBlock24H*)((byte*)self + 16), (std.NativeBlock24H*)((byte*)other + 16));
 		return self;
 	}
 
 	/// <summary>
-	/// Assigns the scan binder: the buffer through nfm, then the handler, the flag and the event.
+	/// Assigns the scan binder: the buffer through AssignNativeBlock24H, then the handler, the flag and the event.
 	/// </summary>
 	internal unsafe static std.NiBase* AssignNiBase(std.NiBase* self, std.NiBase* other)
 	{
-		nfm((std.NativeBlock24H*)((byte*)self + 16), (std.NativeBlock24H*)((byte*)other + 16));
+		AssignNativeBlock24H((std.NativeBlock24H*)((byte*)self + 16), (std.NativeBlock24H*)((byte*)other + 16));
 		CopyBinder(self, other, 16L);
 		*(long*)((byte*)self + 40) = *(long*)((byte*)other + 40);
 		return self;
@@ -484,11 +484,11 @@ internal partial class Module1
 	// Scan teardown: the binder's buffer is at offset 16, the tuple's at offset 8.
 	internal unsafe static void DestroyNiBase(std.NiBase* self)
 	{
-		nfl((std.NativeBlock24H*)((byte*)self + 16));
+		FreeNativeBlock24H((std.NativeBlock24H*)((byte*)self + 16));
 	}
 
 	internal unsafe static void DestroyNkBase(std.NkBase* self)
 	{
-		nfl((std.NativeBlock24H*)((byte*)self + 8));
+		FreeNativeBlock24H((std.NativeBlock24H*)((byte*)self + 8));
 	}
 }

@@ -169,13 +169,13 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static ulong nzc(std.NativeBlock24L* self)
+	internal unsafe static ulong GetMaxSizeL(std.NativeBlock24L* self)
 	{
 		ulong result = GnMaxSize(GetGnInfo(self));
 		return result;
 	}
 
-	internal unsafe static ulong nzf(std.NativeBlock24H* self)
+	internal unsafe static ulong GetMaxSizeH(std.NativeBlock24H* self)
 	{
 		ulong result = GuMaxSize(ViewAsGuFromDv(self));
 		return result;
@@ -184,7 +184,7 @@ internal partial class Module1
 	/// <summary>
 	/// An array length too long for 64 bits: throws, so no wrapped byte count is ever returned.
 	/// </summary>
-	internal static void mwv()
+	internal static void ThrowArrayTooLong()
 	{
 		throw new OverflowException("The array length is too long.");
 	}
@@ -193,7 +193,7 @@ internal partial class Module1
 	/// Base exception teardown: { vtable slot, message pointer, bool owns-message }; the message is
 	/// freed only when the exception owns it.
 	/// </summary>
-	internal unsafe static void mwn(std.exception* self)
+	internal unsafe static void DestroyException(std.exception* self)
 	{
 		if (*((byte*)self + 16) != 0)
 		{
@@ -265,41 +265,41 @@ internal partial class Module1
 		{
 			delete((void*)block[0], 0uL);
 		}
-		psv((std.IaBase*)block);
+		ClearIaBase((std.IaBase*)block);
 	}
 
-	internal unsafe static void pqt(std.NativeBlock24L* self, double* _Val)
+	internal unsafe static void EmplaceBackDouble(std.NativeBlock24L* self, double* _Val)
 	{
 		AppendElement((long*)self, _Val, 8uL, CalculateGrowthL(self, CountElements((long*)self, 8uL) + 1));
 	}
 
-	internal unsafe static void pqy(std.NativeBlock24H* self, ClrInterfaceCPP.CScanMeasurement* _Val)
+	internal unsafe static void EmplaceBackScanMeasurement(std.NativeBlock24H* self, ClrInterfaceCPP.CScanMeasurement* _Val)
 	{
 		AppendElement((long*)self, _Val, 64uL, CalculateGrowthH(self, CountElements((long*)self, 64uL) + 1));
 	}
 
-	internal unsafe static void pra(std.NativeBlock24H* self, ClrInterfaceCPP.CScanMeasurement* _Val)
+	internal unsafe static void PushBackScanMeasurement(std.NativeBlock24H* self, ClrInterfaceCPP.CScanMeasurement* _Val)
 	{
-		pqy(self, _Val);
+		EmplaceBackScanMeasurement(self, _Val);
 	}
 
-	internal unsafe static void olw(std.NativeBlock24M* self, int* _Val)
+	internal unsafe static void EmplaceBackInt(std.NativeBlock24M* self, int* _Val)
 	{
 		AppendElement((long*)self, _Val, 4uL, CalculateGrowthSized((long*)self, CountElements((long*)self, 4uL) + 1, 4uL));
 	}
 
-	internal unsafe static void oml(std.NativeBlock24B* self, ClrInterfaceCPP.CAzElRangePair* _Val)
+	internal unsafe static void EmplaceBackRangePair(std.NativeBlock24B* self, ClrInterfaceCPP.CAzElRangePair* _Val)
 	{
 		AppendElement((long*)self, _Val, 48uL, CalculateGrowthSized((long*)self, CountElements((long*)self, 48uL) + 1, 48uL));
 	}
 
-	internal unsafe static double* ptw(double* _First, double* _Last, double* _Dest, std.GnInfo* allocator)
+	internal unsafe static double* CopyDoubles(double* _First, double* _Last, double* _Dest, std.GnInfo* allocator)
 	{
 		double* result = (double*)CopyBytes((byte*)_First, (byte*)_Last, (byte*)_Dest);
 		return result;
 	}
 
-	internal unsafe static ClrInterfaceCPP.CScanMeasurement* ptx(ClrInterfaceCPP.CScanMeasurement* _First, ClrInterfaceCPP.CScanMeasurement* _Last, ClrInterfaceCPP.CScanMeasurement* _Dest, std.GuTraits* allocator)
+	internal unsafe static ClrInterfaceCPP.CScanMeasurement* CopyScanMeasurements(ClrInterfaceCPP.CScanMeasurement* _First, ClrInterfaceCPP.CScanMeasurement* _Last, ClrInterfaceCPP.CScanMeasurement* _Dest, std.GuTraits* allocator)
 	{
 		ClrInterfaceCPP.CScanMeasurement* result = (ClrInterfaceCPP.CScanMeasurement*)CopyBytes((byte*)_First, (byte*)_Last, (byte*)_Dest);
 		return result;
@@ -308,11 +308,11 @@ internal partial class Module1
 	/// <summary>
 	/// Builds self as a copy of other in storage of its own, exactly as large as other's elements.
 	/// </summary>
-	internal unsafe static std.NativeBlock24H* rui(std.NativeBlock24H* self, std.NativeBlock24H* other)
+	internal unsafe static std.NativeBlock24H* CopyNativeBlock24H(std.NativeBlock24H* self, std.NativeBlock24H* other)
 	{
 		long* block = (long*)self;
 		long* source = (long*)other;
-		psv((std.IaBase*)self);
+		ClearIaBase((std.IaBase*)self);
 		if (source[1] != source[0])
 		{
 			byte* storage = (byte*)@new((ulong)(source[1] - source[0]));
@@ -326,33 +326,33 @@ internal partial class Module1
 	/// <summary>
 	/// Makes self equal to other; assigning a buffer to itself changes nothing.
 	/// </summary>
-	internal unsafe static std.NativeBlock24H* nfm(std.NativeBlock24H* self, std.NativeBlock24H* other)
+	internal unsafe static std.NativeBlock24H* AssignNativeBlock24H(std.NativeBlock24H* self, std.NativeBlock24H* other)
 	{
 		if (self != other)
 		{
-			nfl(self);
-			rui(self, other);
+			FreeNativeBlock24H(self);
+			CopyNativeBlock24H(self, other);
 		}
 		return self;
 	}
 
 	// Teardown of the buffers: the storage is freed and the buffer left empty.
-	internal unsafe static void nfl(std.NativeBlock24H* self)
+	internal unsafe static void FreeNativeBlock24H(std.NativeBlock24H* self)
 	{
 		TidyBlock((long*)self);
 	}
 
-	internal unsafe static void onh(std.NativeBlock24M* self)
+	internal unsafe static void FreeNativeBlock24M(std.NativeBlock24M* self)
 	{
 		TidyBlock((long*)self);
 	}
 
-	internal unsafe static void prk(std.NativeBlock24B* self)
+	internal unsafe static void FreeNativeBlock24B(std.NativeBlock24B* self)
 	{
 		TidyBlock((long*)self);
 	}
 
-	internal unsafe static void omv(std.NativeBlock24F* self)
+	internal unsafe static void FreeNativeBlock24F(std.NativeBlock24F* self)
 	{
 		TidyBlock((long*)self);
 	}
@@ -360,7 +360,7 @@ internal partial class Module1
 	/// <summary>
 	/// Empties a buffer: first, last and end all null.
 	/// </summary>
-	internal unsafe static void psv(std.IaBase* self)
+	internal unsafe static void ClearIaBase(std.IaBase* self)
 	{
 		long* block = (long*)self;
 		block[0] = 0L;
@@ -368,7 +368,7 @@ internal partial class Module1
 		block[2] = 0L;
 	}
 
-	internal unsafe static void onz(std.OsBase* self, long value)
+	internal unsafe static void StoreOsBase(std.OsBase* self, long value)
 	{
 		*(long*)self = value;
 	}
@@ -376,7 +376,7 @@ internal partial class Module1
 	/// <summary>
 	/// Frees the owned pointer when it is not null.
 	/// </summary>
-	internal unsafe static void oni(std.OsBase* self)
+	internal unsafe static void FreeOsBase(std.OsBase* self)
 	{
 		if (*(long*)self != 0L)
 		{
@@ -384,7 +384,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static char* rux(std.BuString* self)
+	internal unsafe static char* GetBuStringData(std.BuString* self)
 	{
 		char* result = *(char**)self;
 		return result;
@@ -394,7 +394,7 @@ internal partial class Module1
 	/// Compares two keys { data, size, capacity }: the characters over the shorter length, then the
 	/// shorter key first. Only the sign counts.
 	/// </summary>
-	internal unsafe static int oaz(std.BlNode* _Left, std.BlNode* _Right)
+	internal unsafe static int CompareBlNodeKeys(std.BlNode* _Left, std.BlNode* _Right)
 	{
 		ulong leftSize = ((ulong*)_Left)[1];
 		ulong rightSize = ((ulong*)_Right)[1];
@@ -409,7 +409,7 @@ internal partial class Module1
 	/// <summary>
 	/// Frees the key's characters and leaves it empty, as a buffer's teardown does.
 	/// </summary>
-	internal unsafe static void nfq(std.BlNode* self)
+	internal unsafe static void FreeBlNodeKey(std.BlNode* self)
 	{
 		TidyBlock((long*)self);
 	}
@@ -431,27 +431,27 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static std.it* ppg(std.it* self, std.it* other)
+	internal unsafe static std.it* CopyItFromIt(std.it* self, std.it* other)
 	{
 		std.it* result = (std.it*)CopyKeyedValue(self, other, 8L);
 		return result;
 	}
 
-	internal unsafe static std.it* pkd(std.it* self, std.OjBase* other)
+	internal unsafe static std.it* CopyItFromOj(std.it* self, std.OjBase* other)
 	{
 		std.it* result = (std.it*)CopyKeyedValue(self, other, 8L);
 		return result;
 	}
 
-	internal unsafe static std.FqBucket* oce(std.FqBucket* self, std.FqBucket* other)
+	internal unsafe static std.FqBucket* CopyFqBucket(std.FqBucket* self, std.FqBucket* other)
 	{
 		std.FqBucket* result = (std.FqBucket*)CopyKeyedValue(self, other, 80L);
 		return result;
 	}
 
-	internal unsafe static void nxy(std.FqBucket* self)
+	internal unsafe static void FreeFqBucketKey(std.FqBucket* self)
 	{
-		nfq((std.BlNode*)self);
+		FreeBlNodeKey((std.BlNode*)self);
 	}
 
 	/// <summary>
@@ -473,7 +473,7 @@ internal partial class Module1
 	/// <summary>
 	/// A new map node under head, its value built from _Val.
 	/// </summary>
-	internal unsafe static std.GaElement* ocb(std.GpAllocator* allocator, long head, std.FqBucket* _Val)
+	internal unsafe static std.GaElement* NewGaElementNode(std.GpAllocator* allocator, long head, std.FqBucket* _Val)
 	{
 		byte* node = NewTreeNode(GetElementByteSize(1uL), head);
 		ConstructFqBucket(allocator, (std.FqBucket*)(node + 32), _Val);
@@ -484,7 +484,7 @@ internal partial class Module1
 	/// <summary>
 	/// A new map node under head, its value built from _Val.
 	/// </summary>
-	internal unsafe static std.hu* ppe(std.gx* allocator, long head, std.it* _Val)
+	internal unsafe static std.hu* NewHuNode(std.gx* allocator, long head, std.it* _Val)
 	{
 		byte* node = NewTreeNode(72uL, head);
 		ConstructItFromIt(allocator, (std.it*)(node + 32), _Val);
@@ -502,7 +502,7 @@ internal partial class Module1
 		{
 			EraseTree(*(byte**)(node + 16));
 			byte* left = *(byte**)node;
-			nfq((std.BlNode*)(node + 32));
+			FreeBlNodeKey((std.BlNode*)(node + 32));
 			delete(node, 72uL);
 			node = left;
 		}
@@ -511,7 +511,7 @@ internal partial class Module1
 	/// <summary>
 	/// Frees every node of the tree whose head slot is given, then the head.
 	/// </summary>
-	internal unsafe static void ora(std.hu** _Head, std.gx* allocator)
+	internal unsafe static void FreeTree(std.hu** _Head, std.gx* allocator)
 	{
 		byte* head = (byte*)*_Head;
 		EraseTree(*(byte**)(head + 8));
@@ -542,7 +542,7 @@ internal partial class Module1
 	/// Makes the tree { head, size } self equal to right: unless it is the same tree, self's nodes
 	/// go and right's are copied; the head's root, smallest and largest links and the size follow.
 	/// </summary>
-	internal unsafe static std.FzBase* onr(std.FzBase* self, std.FzBase* _Right)
+	internal unsafe static std.FzBase* AssignFzBase(std.FzBase* self, std.FzBase* _Right)
 	{
 		if (self != _Right)
 		{
@@ -569,15 +569,15 @@ internal partial class Module1
 	}
 
 	// An empty tree without a head node yet: head and size are 0.
-	internal unsafe static void nys(std.GbBase* self)
+	internal unsafe static void ConstructGbBase(std.GbBase* self)
 	{
 		*(long*)self = 0L;
 		((long*)self)[1] = 0L;
 	}
 
-	internal unsafe static void nyq(std.GlBase* self)
+	internal unsafe static void ConstructGlBase(std.GlBase* self)
 	{
-		nys((std.GbBase*)self);
+		ConstructGbBase((std.GbBase*)self);
 	}
 
 	/// <summary>
@@ -631,52 +631,52 @@ internal partial class Module1
 	}
 
 	// The two counted holders, JnBase/ox and JoBase/ow, share one layout.
-	internal unsafe static void ppz(std.ox* self)
+	internal unsafe static void ResetOx(std.ox* self)
 	{
 		ResetCount((long*)self);
 	}
 
-	internal unsafe static void ppx(std.ow* self)
+	internal unsafe static void ResetOw(std.ow* self)
 	{
 		ResetCount((long*)self);
 	}
 
-	internal unsafe static void psd(std.ox* self, std.JnBase* _Other)
+	internal unsafe static void TakeOverOx(std.ox* self, std.JnBase* _Other)
 	{
 		TakeOverCount((long*)self, (long*)_Other);
 	}
 
-	internal unsafe static void pse(std.ow* self, std.JoBase* _Other)
+	internal unsafe static void TakeOverOw(std.ow* self, std.JoBase* _Other)
 	{
 		TakeOverCount((long*)self, (long*)_Other);
 	}
 
-	internal unsafe static void ptf(std.ox* self, std.ox* _Other)
+	internal unsafe static void ShareOx(std.ox* self, std.ox* _Other)
 	{
 		ShareCount((long*)self, (long*)_Other);
 	}
 
-	internal unsafe static void ptg(std.ow* self, std.ow* _Other)
+	internal unsafe static void ShareOw(std.ow* self, std.ow* _Other)
 	{
 		ShareCount((long*)self, (long*)_Other);
 	}
 
-	internal unsafe static void olk(std.JnBase* self)
+	internal unsafe static void ReleaseJnBase(std.JnBase* self)
 	{
 		ReleaseCount((long*)self);
 	}
 
-	internal unsafe static void olj(std.JoBase* self)
+	internal unsafe static void ReleaseJoBase(std.JoBase* self)
 	{
 		ReleaseCount((long*)self);
 	}
 
-	internal unsafe static void omy(std.ox* self)
+	internal unsafe static void ReleaseOx(std.ox* self)
 	{
 		ReleaseCount((long*)self);
 	}
 
-	internal unsafe static void omx(std.ow* self)
+	internal unsafe static void ReleaseOw(std.ow* self)
 	{
 		ReleaseCount((long*)self);
 	}
