@@ -224,7 +224,7 @@ internal partial class Module1
 
     internal static unsafe std.rj* ConstructIntValue(std.rj* x, int* _Arg)
     {
-        *(int*)x = *(int*)ForwardIntPtrTwo(_Arg);
+        *(int*)x = *(int*)ForwardInt(_Arg);
         return x;
     }
 

@@ -98,7 +98,7 @@ internal partial class Module1
 
 	internal unsafe static std.IjPair* ConstructIjPair(std.IjPair* self, std.BlNode* _Other0)
 	{
-		InitIjPair(self, ForwardBlCopy(_Other0));
+		InitIjPair(self, ForwardBlNode(_Other0));
 		std.IjPair* result = self;
 		return result;
 	}
@@ -552,7 +552,7 @@ internal partial class Module1
 	internal unsafe static std.IjPair* InitIjPair(std.IjPair* self, std.BlNode* _This_arg)
 	{
 		std._Exact_args_t exactTag = default(std._Exact_args_t);
-		ConstructIjPairExact(self, exactTag, ForwardBlCopy(_This_arg));
+		ConstructIjPairExact(self, exactTag, ForwardBlNode(_This_arg));
 		return self;
 	}
 
@@ -678,7 +678,7 @@ internal partial class Module1
 	{
 		std._Exact_args_t exactTag = default(std._Exact_args_t);
 		ConstructBjBase((std.BjBase*)self, exactTag);
-		ConstructIuBase((std.IuBase*)self, ForwardBlCopy(_Other0));
+		ConstructIuBase((std.IuBase*)self, ForwardBlNode(_Other0));
 		return self;
 	}
 
@@ -761,7 +761,7 @@ internal partial class Module1
 
 	internal unsafe static std.IuBase* ConstructIuBase(std.IuBase* self, std.BlNode* _Arg)
 	{
-		*(long*)self = (long)ForwardBlCopy(_Arg);
+		*(long*)self = (long)ForwardBlNode(_Arg);
 		return self;
 	}
 
@@ -1375,7 +1375,7 @@ internal partial class Module1
 
 	internal unsafe static std.OyIterator* GetOyIterator(std.NativeBlock24M* self)
 	{
-		std.OyIterator* result = ToIntBase((std.OzBase*)self);
+		std.OyIterator* result = ToOyIterator((std.OzBase*)self);
 		return result;
 	}
 
@@ -1394,7 +1394,7 @@ internal partial class Module1
 
 	internal unsafe static std.GkIterator* GetGkIterator(std.NativeBlock24B* self)
 	{
-		std.GkIterator* result = ToPairAllocator((std.GzBase*)self);
+		std.GkIterator* result = ToGkIterator((std.GzBase*)self);
 		return result;
 	}
 

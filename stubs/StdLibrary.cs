@@ -9,7 +9,7 @@ using System.Threading;
 internal partial class Module1
 {
 	// Plain forwards and views: the argument comes back, or the same address as the wanted type.
-	internal unsafe static std.BlNode* ForwardBlCopy(std.BlNode* value)
+	internal unsafe static std.BlNode* ForwardBlNode(std.BlNode* value)
 	{
 		std.BlNode* result = value;
 		return result;
@@ -45,7 +45,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static int* ForwardIntPtrTwo(int* value)
+	internal unsafe static int* ForwardInt(int* value)
 	{
 		int* result = value;
 		return result;
@@ -81,13 +81,13 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static std.OyIterator* ToIntBase(std.OzBase* self)
+	internal unsafe static std.OyIterator* ToOyIterator(std.OzBase* self)
 	{
 		std.OyIterator* result = (std.OyIterator*)self;
 		return result;
 	}
 
-	internal unsafe static std.GkIterator* ToPairAllocator(std.GzBase* self)
+	internal unsafe static std.GkIterator* ToGkIterator(std.GzBase* self)
 	{
 		std.GkIterator* result = (std.GkIterator*)self;
 		return result;
