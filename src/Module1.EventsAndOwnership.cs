@@ -640,8 +640,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void CloseMutexHandle(ClrInterfaceCPP.CClrMutex* x)
     {
-        bool flag = *(void**)x != null;
-        if (flag)
+        if (*(void**)x != null)
         {
             CloseHandle(*(void**)x);
         }
@@ -708,8 +707,7 @@ internal partial class Module1
     {
         ReleaseJpGroup(x);
         // Only bit 0 is tested; other bits of _Flags have no effect here.
-        bool flag = (_Flags & 1u) > 0u;
-        if (flag)
+        if ((_Flags & 1u) > 0u)
         {
             delete((void*)x, 8uL);
         }
@@ -724,8 +722,7 @@ internal partial class Module1
     internal static unsafe void* DestroyDvStorage(std.NativeBlock24H* x, uint _Flags)
     {
         FreeNativeBlock24H(x);
-        bool flag = (_Flags & 1u) > 0u;
-        if (flag)
+        if ((_Flags & 1u) > 0u)
         {
             delete((void*)x, 24uL);
         }
@@ -740,8 +737,7 @@ internal partial class Module1
     internal static unsafe void* DestroyJnStorage(std.JnBase* x, uint _Flags)
     {
         ReleaseJnBase(x);
-        bool flag = (_Flags & 1u) > 0u;
-        if (flag)
+        if ((_Flags & 1u) > 0u)
         {
             delete((void*)x, 16uL);
         }
@@ -755,8 +751,7 @@ internal partial class Module1
     internal static unsafe void* DestroyJoStorage(std.JoBase* x, uint _Flags)
     {
         ReleaseJoBase(x);
-        bool flag = (_Flags & 1u) > 0u;
-        if (flag)
+        if ((_Flags & 1u) > 0u)
         {
             delete((void*)x, 16uL);
         }
@@ -771,8 +766,7 @@ internal partial class Module1
     internal static unsafe void* DestroyEventForwarder(ClrInterfaceCPP.CClrEventForwarder* x, uint _Flags)
     {
         TearDownEventForwarder(x);
-        bool flag = (_Flags & 1u) > 0u;
-        if (flag)
+        if ((_Flags & 1u) > 0u)
         {
             delete((void*)x, 1960uL);
         }
@@ -792,8 +786,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ReleaseSzHandle(std.sz* x)
     {
-        bool flag = *(void**)x != null;
-        if (flag)
+        if (*(void**)x != null)
         {
             DeleteAlignmentResult(ToTbPointer((std.ta*)x), (ClrInterfaceCPP.CGEAlignmentResult*)*(void**)x);
         }
@@ -811,8 +804,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ReleaseEnvironment(std.NativeBlock8F* x)
     {
-        bool flag = *(void**)x != null;
-        if (flag)
+        if (*(void**)x != null)
         {
             DeleteEnvironment(ToTePointer((std.tc*)x), (ClrInterfaceCPP.ClrEnvironment*)*(void**)x);
         }
@@ -824,8 +816,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ReleaseJpGroup(std.JpBase* x)
     {
-        bool flag = *(void**)x != null;
-        if (flag)
+        if (*(void**)x != null)
         {
             DeleteGroupHelper(ToTgPointer((std.tf*)x), (ClrInterfaceCPP.CLegacySVIGroupHelper*)*(void**)x);
         }
@@ -927,8 +918,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void DeleteGroupHelper(std.tg* x, ClrInterfaceCPP.CLegacySVIGroupHelper* _Ptr)
     {
-        bool flag = _Ptr != null;
-        if (flag)
+        if (_Ptr != null)
         {
             DestroyGroupHelper(_Ptr, 1u);
         }
@@ -954,8 +944,7 @@ internal partial class Module1
     internal static unsafe void* DestroyGroupHelper(ClrInterfaceCPP.CLegacySVIGroupHelper* x, uint _Flags)
     {
         TearDownGroupHelper(x);
-        bool flag = (_Flags & 1u) > 0u;
-        if (flag)
+        if ((_Flags & 1u) > 0u)
         {
             delete((void*)x, 64uL);
         }

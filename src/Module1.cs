@@ -653,7 +653,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool IsLessBlNode(std.BlNode* _Left, std.BlNode* _Right)
 	{
-		bool result = ((CompareBlNodeKeys(_Left, _Right) < 0) ? true : false);
+		bool result = CompareBlNodeKeys(_Left, _Right) < 0;
 		return result;
 	}
 
@@ -874,7 +874,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool AreDoublesEqual(double d1, double d2)
 	{
-		bool result = ((abs(d1 - d2) < 1E-08) ? true : false);
+		bool result = abs(d1 - d2) < 1E-08;
 		return result;
 	}
 
@@ -1184,14 +1184,14 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool OpIteratorNotEqual(std.OpIterator* self, std.OpIterator* _Right)
 	{
-		bool result = ((!OpIteratorEqual(self, _Right)) ? true : false);
+		bool result = !OpIteratorEqual(self, _Right);
 		return result;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool OqIteratorNotEqual(std.OqIterator* self, std.OqIterator* _Right)
 	{
-		bool result = ((!OqIteratorEqual(self, _Right)) ? true : false);
+		bool result = !OqIteratorEqual(self, _Right);
 		return result;
 	}
 
@@ -1312,7 +1312,7 @@ internal partial class Module1
 	internal unsafe static bool OpIteratorEqual(std.OpIterator* self, std.OpIterator* _Right)
 	{
 		AssignOp(self, _Right);
-		bool result = ((*(long*)self == *(long*)_Right) ? true : false);
+		bool result = *(long*)self == *(long*)_Right;
 		return result;
 	}
 
@@ -1348,7 +1348,7 @@ internal partial class Module1
 	internal unsafe static bool OqIteratorEqual(std.OqIterator* self, std.OqIterator* _Right)
 	{
 		AssignOq(self, _Right);
-		bool result = ((*(long*)self == *(long*)_Right) ? true : false);
+		bool result = *(long*)self == *(long*)_Right;
 		return result;
 	}
 
