@@ -206,25 +206,25 @@ internal partial class Module1
     /// </summary>
     internal static unsafe std.rg* ConstructBoolValue(std.rg* x, bool* _Arg)
     {
-        *(bool*)x = *(bool*)ForwardBool(_Arg);
+        *(bool*)x = *ForwardBool(_Arg);
         return x;
     }
 
     internal static unsafe std.rh* ConstructFocusTypeValue(std.rh* x, ClrInterfaceCPP.ClrFocusType* _Arg)
     {
-        *(ClrInterfaceCPP.ClrFocusType*)x = *(ClrInterfaceCPP.ClrFocusType*)PassClrFocusTypePtr(_Arg);
+        *(ClrInterfaceCPP.ClrFocusType*)x = *PassClrFocusTypePtr(_Arg);
         return x;
     }
 
     internal static unsafe std.ri* ConstructDoubleValue(std.ri* x, double* _Arg)
     {
-        *(double*)x = *(double*)ForwardDouble(_Arg);
+        *(double*)x = *ForwardDouble(_Arg);
         return x;
     }
 
     internal static unsafe std.rj* ConstructIntValue(std.rj* x, int* _Arg)
     {
-        *(int*)x = *(int*)ForwardInt(_Arg);
+        *(int*)x = *ForwardInt(_Arg);
         return x;
     }
 
@@ -240,7 +240,7 @@ internal partial class Module1
 
     internal static unsafe std.ri* ConstructDoubleValueAlt(std.ri* x, double* _Arg)
     {
-        *(double*)x = *(double*)ForwardDouble(_Arg);
+        *(double*)x = *ForwardDouble(_Arg);
         return x;
     }
 
@@ -1034,7 +1034,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ConstructDouble(std.GnInfo* _underscore, double* _Ptr, double* x)
     {
-        *(double*)@new(8uL, DoubleAddress(_Ptr)) = *(double*)ForwardDouble(x);
+        *(double*)@new(8uL, DoubleAddress(_Ptr)) = *ForwardDouble(x);
     }
 
     internal static unsafe ClrInterfaceCPP.CScanMeasurement* IdentityScanMeasurement(ClrInterfaceCPP.CScanMeasurement* _Arg)

@@ -744,7 +744,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static int CompareChars(char* _First1, char* _First2, ulong _Count)
 	{
-		int result = (int)wmemcmp(_First1, _First2, _Count);
+		int result = wmemcmp(_First1, _First2, _Count);
 		return result;
 	}
 
@@ -1132,7 +1132,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void ToLowerChar(ClrInterfaceCPP.LowerCaseBuffer* buffer, char* character)
 	{
-		*(short*)character = (short)tolower((int)(*(char*)character));
+		*character = (char)tolower(*character);
 	}
 
 	internal unsafe static void DestroyOjBase(std.OjBase* self)
